@@ -1,0 +1,10 @@
+using System;
+
+namespace MicroServicesConnections.MicroServices.Vouchers.Request
+{
+    public class GetGeneratedVoucherByClientIdRequest
+    {
+        public Guid spaceGroupId { get; set; }
+        public Guid clientId { get; set; }
+    }
+}

@@ -1,0 +1,11 @@
+using System;
+
+namespace MicroServicesConnections.MicroServices.Tickets.Request
+{
+    public class MarkNextTicketAsCalledRequest
+    {
+        public Guid spaceGroupId { get; set; }
+        public Guid spaceId { get; set; }
+        public string calledBy { get; set; }
+    }
+}

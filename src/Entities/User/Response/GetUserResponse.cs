@@ -1,0 +1,5 @@
+namespace MicroServicesConnections.MicroServices.User.Response
+{
+    public class GetUserResponse : User
+    { }
+}

@@ -1,0 +1,6 @@
+namespace MicroServicesConnections.MicroServices.Vouchers
+{
+    public class CreateGeneratedVoucher : GeneratedVoucher
+    {
+    }
+}

@@ -1,0 +1,11 @@
+using System;
+
+namespace MicroServicesConnections.MicroServices.Appointments.Core.Requests
+{
+    public class DeleteAppointmentDetailsByMarcacaoIdRequest
+    {
+        public Guid marcacaoId { get; set; }
+        public Guid spaceId { get; set; }
+        public string deletedBy { get; set; }
+    }
+}

@@ -1,0 +1,9 @@
+using System;
+
+namespace MicroServicesConnections.MicroServices.Appointments.Core.Requests
+{
+    public class GetCompletedBySpaceRequest
+    {
+        public Guid salaoId { get; set; }
+    }
+}

@@ -1,0 +1,12 @@
+using System;
+
+namespace MicroServicesConnections.MicroServices.Appointments.Core.Requests
+{
+    public class GetServicesForAppRequest
+    {
+        public string apiKey { get; set; }
+        public Guid spaceId { get; set; }
+        public Guid selectedSpaceId { get; set; }
+        public string language { get; set; }
+    }
+}

@@ -1,0 +1,11 @@
+using System;
+
+namespace MicroServicesConnections.MicroServices.Appointments.Core.Requests
+{
+    public class SoftDeleteCalendarBlockRequest
+    {
+        public Guid id { get; set; }
+        public Guid spaceId { get; set; }
+        public string deletedBy { get; set; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace MicroServicesConnections.MicroServices.Clientes.Request
+{
+    public class GetClientByEmailRequest: GetClientBase
+    {
+        public string email { get; set; }
+    }
+}

@@ -1,0 +1,12 @@
+using System;
+using System.Threading.Tasks;
+
+namespace MicroServicesConnections.MicroServices.Connections
+{
+    public interface IBaseMsConnections
+    {
+        string BuildQueryString<T>(T model);
+
+        Task<string> CheckAuth(string user, Guid? userId, Guid? spaceId);
+    }
+}

@@ -1,0 +1,11 @@
+using System;
+
+namespace MicroServicesConnections.MicroServices.Employees.Request
+{
+    public class GetTotalsBySpaceIdBetweenDatesRequest
+    {
+        public Guid spaceId { get; set; }
+        public DateTime start { get; set; }
+        public DateTime end { get; set; }
+    }
+}

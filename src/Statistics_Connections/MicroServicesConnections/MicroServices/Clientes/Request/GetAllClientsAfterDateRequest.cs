@@ -1,0 +1,9 @@
+using System;
+
+namespace MicroServicesConnections.MicroServices.Clientes.Request
+{
+    public class GetAllClientsAfterDateRequest: GetClientBase
+    {
+        public DateTime data { get; set; }
+    }
+}

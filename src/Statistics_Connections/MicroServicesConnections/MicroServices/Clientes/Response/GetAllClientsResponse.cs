@@ -1,0 +1,7 @@
+namespace MicroServicesConnections.MicroServices.Clientes.Response
+{
+    public class GetAllClientsResponse: Client
+    {
+        public long numRowsFinal { get; set; }
+    }
+}
