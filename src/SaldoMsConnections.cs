@@ -6,7 +6,6 @@ using System.Threading.Tasks;
 using MicroServicesConnections.MicroServices.Saldo.Request;
 using MicroServicesConnections.MicroServices.Saldo;
 using System.Linq;
-using MicroServicesConnections.MicroServices.Saldo.Response;
 
 namespace MicroServicesConnections.MicroServices.Connections
 {

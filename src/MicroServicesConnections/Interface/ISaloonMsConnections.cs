@@ -3,6 +3,7 @@ using MicroServicesConnections.MicroServices.Country.Request;
 using MicroServicesConnections.MicroServices.Search.Request;
 using MicroServicesConnections.MicroServices.Space;
 using MicroServicesConnections.MicroServices.Space.Request;
+using SearchSpacesRequest = MicroServicesConnections.MicroServices.Space.Request.SearchSpacesRequest;
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;

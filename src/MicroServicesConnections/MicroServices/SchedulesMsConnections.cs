@@ -3,7 +3,6 @@ using MicroServicesConnections.MicroServices.Response;
 using MicroServicesConnections.MicroServices.Schedules.Request;
 using MicroServicesConnections.MicroServices.SpecialDays;
 using MicroServicesConnections.MicroServices.SpecialDays.Request;
-using MicroServicesConnections.MicroServices.Users.Request;
 using System;
 using System.Collections.Generic;
 using System.Linq;

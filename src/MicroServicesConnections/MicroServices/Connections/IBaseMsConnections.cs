@@ -7,6 +7,6 @@ namespace MicroServicesConnections.MicroServices.Connections
     {
         string BuildQueryString<T>(T model);
 
-        Task<string> CheckAuth(string user, Guid? userId, Guid? spaceId);
+        Task<string> CheckAuth(string user, Guid? userId = null, Guid? salaoId = null);
     }
 }

@@ -5,6 +5,7 @@ using MicroServicesConnections.MicroServices.Response;
 using MicroServicesConnections.MicroServices.Search.Request;
 using MicroServicesConnections.MicroServices.Space;
 using MicroServicesConnections.MicroServices.Space.Request;
+using SearchSpacesRequest = MicroServicesConnections.MicroServices.Space.Request.SearchSpacesRequest;
 using RestSharp;
 using System;
 using System.Collections.Generic;

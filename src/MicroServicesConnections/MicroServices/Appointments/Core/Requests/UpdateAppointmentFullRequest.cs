@@ -13,8 +13,6 @@ namespace MicroServicesConnections.MicroServices.Appointments.Core.Requests
     }
 
     // ======= OPERATIONS =======
-    public enum DetailOpAction { Insert, Update, Delete }
-
     public class DetailOp
     {
         public DetailOpAction op { get; set; }

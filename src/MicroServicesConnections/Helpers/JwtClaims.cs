@@ -1,0 +1,8 @@
+namespace MicroServicesConnections.Helpers
+{
+    public enum JwtClaims
+    {
+        bookin,
+        welbetix
+    }
+}
