@@ -26,6 +26,7 @@ public static class StandIn
         var app = builder.Build();
         var secretKey = app.Configuration["SecretKey"] ?? "stand-in-secret";
         var tokens = new ConcurrentDictionary<string, bool>();
+        app.Lifetime.ApplicationStarted.Register(() => Console.WriteLine($"stand-in listening on {string.Join(", ", app.Urls)}"));
 
         app.Run(async context =>
         {
