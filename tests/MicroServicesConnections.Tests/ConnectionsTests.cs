@@ -1,4 +1,6 @@
 using MicroServicesConnections.MicroServices.Appointments.Core.Requests;
+using MicroServicesConnections.MicroServices.Clientes;
+using MicroServicesConnections.MicroServices.Clientes.Request;
 using MicroServicesConnections.MicroServices.Clientes.ClientHistory.Request;
 using MicroServicesConnections.MicroServices.Codes.Request;
 using MicroServicesConnections.MicroServices.Connections;
@@ -34,6 +36,20 @@ namespace MicroServicesConnections.Tests
         public ConnectionsTests(StandInFixture standIn)
         {
             _standIn = standIn;
+        }
+
+        [Fact]
+        public async Task Clients_reads_a_client_by_phone_number_and_creates_a_client()
+        {
+            var connections = new ClientsMsConnections(_standIn.BaseConnections, _standIn.RequestHelper);
+            var model = new GetClientByPhoneNumberRequest { indicativo = "+351", phoneNumber = "912345678", spaceId = _spaceId };
+
+            var client = await connections.GetClientByPhoneNumber<GetClientByPhoneNumberRequest>(model, _noHeaders);
+            var created = await connections.CreateClient<bool>(new Client { salaoId = _spaceId }, _spaceId, _noHeaders);
+
+            Assert.Equal("912345678", client.phoneNumber);
+            Assert.Equal(_spaceId, client.spaceId);
+            Assert.True(created);
         }
 
         [Fact]

@@ -82,6 +82,11 @@ namespace MicroServicesConnections.MicroServices
                 return $"GetClientByIdInGroup";
             }
 
+            public static string GetClientByPhoneNumberInGroup()
+            {
+                return $"GetClientByPhoneNumberInGroup";
+            }
+
             public static string GetClientsByBirtDayMonth()
             {
                 return $"GetClientsByBirtDayMonth";
