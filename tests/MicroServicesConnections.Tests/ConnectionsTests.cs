@@ -10,6 +10,10 @@ using MicroServicesConnections.MicroServices.Employees.Request;
 using MicroServicesConnections.MicroServices.MarketingCore.Request;
 using MicroServicesConnections.MicroServices.Saldo.Request;
 using MicroServicesConnections.MicroServices.Search.Request;
+using MicroServicesConnections.MicroServices.Services;
+using MicroServicesConnections.MicroServices.Services.Request;
+using MicroServicesConnections.MicroServices.Services.TipoServico;
+using MicroServicesConnections.MicroServices.Services.TipoServico.Request;
 using MicroServicesConnections.MicroServices.SpecialDays;
 using MicroServicesConnections.MicroServices.SpecialDays.Request;
 using MicroServicesConnections.MicroServices.Tickets;
@@ -178,6 +182,22 @@ namespace MicroServicesConnections.Tests
             var result = await connections.GetListEmployeesFunctionSearch<Dictionary<string, List<SearchRequest>>>(new SearchRequest { search = "hair cut", spaceId = _spaceId }, _noHeaders);
 
             Assert.Equal("hair%cut", Assert.Single(result["data"]).search);
+        }
+
+        [Fact]
+        public async Task Services_reads_an_object_a_list_and_a_search_and_creates_a_service()
+        {
+            var connections = new ServicesMsConnections(_standIn.BaseConnections, _standIn.RequestHelper);
+
+            var serviceType = await connections.GetServiceTypeById(new GetServiceTypeByIdRequest { serviceTypeId = _id, spaceGroupId = _id, spaceId = _spaceId }, _noHeaders);
+            var services = await connections.GetListServicesBySpaceIdAndLanguage(new GetListServicesBySpaceIdAndLanguageRequest { spaceId = _spaceId, language = "pt" }, _noHeaders);
+            var found = await connections.SearchServices(new SearchRequest { search = "corte", spaceGroupId = _id, spaceId = _spaceId }, _noHeaders);
+            var created = await connections.CreateService(new Service { spaceGroupId = _id }, _spaceId, _noHeaders);
+
+            Assert.Equal(_id, serviceType.spaceGroupId);
+            Assert.Single(services);
+            Assert.Equal(_id, Assert.Single(found.data).spaceGroupId);
+            Assert.True(created);
         }
 
         [Fact]

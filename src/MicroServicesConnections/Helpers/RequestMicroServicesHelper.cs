@@ -21,6 +21,7 @@ namespace MicroServicesConnections.Helpers
             Saldo,
             Saloon,
             Schedule,
+            Services,
             TicketsCore,
             TicketsService,
             User,
