@@ -36,8 +36,10 @@ namespace MicroServicesConnections.Tests
             var headers = new List<Tuple<string, string>> { Tuple.Create("authorization", "Bearer forged") };
 
             var error = await Assert.ThrowsAsync<Exception>(() => tickets.GetTicketById<Ticket>(_model, headers));
+            var writeError = await Assert.ThrowsAsync<Exception>(() => tickets.AddAppointmentTicket<bool>(new AddAppointmentTicketRequest { spaceId = _model.spaceId }, headers));
 
             Assert.Equal("unauthorized", error.Message);
+            Assert.Equal("unauthorized", writeError.Message);
         }
 
         [Fact]
