@@ -1,6 +1,7 @@
 // A plain stand-in for the whole set of microservices that MicroServicesConnections calls; it is none of them.
 // It keeps no data: CreateToken issues a random token for the right secret key, and every other call, made with
-// an issued token, is answered by mirroring its request (a read gives back the request's fields, a write true).
+// an issued token, is answered by mirroring its request (a read gives back the request's fields and the values
+// its url carries after the endpoint as id, a write true).
 // Settings (command line or environment): urls (default http://127.0.0.1:5080) and SecretKey.
 using Microsoft.AspNetCore.Builder;
 using Microsoft.AspNetCore.Hosting;
@@ -35,7 +36,11 @@ public static class StandIn
             var body = await new StreamReader(request.Body).ReadToEndAsync();
             Console.WriteLine($"{request.Method} {request.Path}{request.QueryString} {body}");
 
-            var endpoint = request.Path.Value.TrimEnd('/').Split('/').Last();
+            var segments = request.Path.Value.TrimEnd('/').Split('/');
+            var at = Array.FindLastIndex(segments, s => s.StartsWith("Get") || s.StartsWith("Search"));
+            if (at < 0) at = segments.Length - 1;
+            var endpoint = segments[at];
+            var values = segments.Skip(at + 1).ToArray();
             var fields = string.IsNullOrWhiteSpace(body) ? null : JsonNode.Parse(body) as JsonObject;
             var authorization = request.Headers.Authorization.ToString();
             JsonNode result = null;
@@ -57,6 +62,8 @@ public static class StandIn
             else if (endpoint.StartsWith("Get") || endpoint.StartsWith("Search"))
             {
                 var item = new JsonObject();
+                if (values.Length > 0)
+                    item["id"] = values.Length > 1 ? new JsonArray(values.Select(v => (JsonNode)v).ToArray()) : values[0];
                 foreach (var pair in request.Query)
                     item[pair.Key] = pair.Value.Count > 1 ? new JsonArray(pair.Value.Select(v => (JsonNode)v).ToArray()) : pair.Value.ToString();
                 foreach (var field in fields ?? new JsonObject())

@@ -69,13 +69,15 @@ namespace MicroServicesConnections.Tests
         }
 
         [Fact]
-        public async Task Saloon_reads_a_country()
+        public async Task Saloon_reads_a_country_and_a_space_by_id()
         {
             var connections = new SaloonMsConnections(_standIn.BaseConnections, _standIn.RequestHelper);
 
             var country = await connections.GetCountryById<Country>(new GetCountryByIdRequest { paisesId = _id }, _spaceId, _noHeaders);
+            var space = await connections.GetSpaceById<Dictionary<string, string>>(_spaceId, _spaceId, _noHeaders);
 
             Assert.Equal(_id, country.paisesId);
+            Assert.Equal(_spaceId.ToString(), space["id"]);
         }
 
         [Fact]
