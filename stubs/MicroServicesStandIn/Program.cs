@@ -8,6 +8,7 @@ using Microsoft.AspNetCore.Hosting;
 using Microsoft.AspNetCore.Http;
 using Microsoft.Extensions.Configuration;
 using Microsoft.Extensions.Logging;
+using Microsoft.Extensions.Primitives;
 using System;
 using System.Collections.Concurrent;
 using System.Diagnostics;
@@ -63,9 +64,9 @@ public static class StandIn
             {
                 var item = new JsonObject();
                 if (values.Length > 0)
-                    item["id"] = values.Length > 1 ? new JsonArray(values.Select(v => (JsonNode)v).ToArray()) : values[0];
+                    item["id"] = Mirror(values);
                 foreach (var pair in request.Query)
-                    item[pair.Key] = pair.Value.Count > 1 ? new JsonArray(pair.Value.Select(v => (JsonNode)v).ToArray()) : pair.Value.ToString();
+                    item[pair.Key] = Mirror(pair.Value);
                 foreach (var field in fields ?? new JsonObject())
                     item[field.Key] = field.Value?.DeepClone();
 
@@ -88,4 +89,8 @@ public static class StandIn
         });
         return app;
     }
+
+    // One value is mirrored as a string, several as an array.
+    private static JsonNode Mirror(StringValues values)
+        => values.Count > 1 ? new JsonArray(values.Select(v => (JsonNode)v).ToArray()) : values.ToString();
 }
