@@ -49,7 +49,7 @@ namespace MicroServicesConnections.MicroServices.Connections
             {
                 Console.WriteLine("Error: " + ex.Message);
             }
-            return default(T);
+            return response.result;
         }
 
         public async Task<T> GetUserSaldoNextToExpire<T>(GetUserSaldoRequest model, System.Guid salaoId, List<Tuple<string, string>> headers)
@@ -81,7 +81,7 @@ namespace MicroServicesConnections.MicroServices.Connections
             {
                 Console.WriteLine("Error: " + ex.Message);
             }
-            return default(T);
+            return response.result;
         }
 
         public async Task<T> GetUserSaldoHistory<T>(GetUserSaldoRequest model, System.Guid salaoId, List<Tuple<string, string>> headers)
@@ -113,7 +113,7 @@ namespace MicroServicesConnections.MicroServices.Connections
             {
                 Console.WriteLine("Error: " + ex.Message);
             }
-            return default(T);
+            return response.result;
         }
 
         public async Task<T> AddSaldo<T>(Saldo.Saldo model, System.Guid salaoId, List<Tuple<string, string>> headers)
@@ -142,7 +142,7 @@ namespace MicroServicesConnections.MicroServices.Connections
             {
                 Console.WriteLine("Error: " + ex.Message);
             }
-            return default(T);
+            return response.result;
         }
     }
 }

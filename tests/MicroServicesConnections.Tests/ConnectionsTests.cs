@@ -20,6 +20,7 @@ using MicroServicesConnections.MicroServices.Tickets;
 using MicroServicesConnections.MicroServices.Tickets.Request;
 using MicroServicesConnections.MicroServices.User.Request;
 using MicroServicesConnections.MicroServices.Worker;
+using Newtonsoft.Json.Linq;
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
@@ -53,6 +54,7 @@ namespace MicroServicesConnections.Tests
 
             Assert.Equal("912345678", client.phoneNumber);
             Assert.Equal(_spaceId, client.spaceId);
+            Assert.Equal("912345678", (string)Assert.IsType<JObject>(await connections.GetClientByPhoneNumber<object>(model, _noHeaders))["phoneNumber"]);
             Assert.True(created);
         }
 
@@ -66,6 +68,7 @@ namespace MicroServicesConnections.Tests
 
             Assert.Equal(_id, result.clientId);
             Assert.Equal(model.clientSpaces, result.clientSpaces);
+            Assert.Equal(_id.ToString(), (string)Assert.IsType<JObject>(await connections.GetClienteHistoryByClientId<object>(_spaceId, model, _noHeaders))["clientId"]);
         }
 
         [Fact]
@@ -78,6 +81,7 @@ namespace MicroServicesConnections.Tests
 
             Assert.Equal(_id, country.paisesId);
             Assert.Equal(_spaceId.ToString(), space["id"]);
+            Assert.Equal(_id.ToString(), (string)Assert.IsType<JObject>(await connections.GetCountryById<object>(new GetCountryByIdRequest { paisesId = _id }, _spaceId, _noHeaders))["paisesId"]);
         }
 
         [Fact]
@@ -89,6 +93,7 @@ namespace MicroServicesConnections.Tests
             var result = await connections.GetAppointmentsByIds<List<GetAppointmentsByIdsRequest>>(_spaceId, model, _noHeaders);
 
             Assert.Equal(model.marcacaoIds, Assert.Single(result).marcacaoIds);
+            Assert.Single(Assert.IsType<JArray>(await connections.GetAppointmentsByIds<object>(_spaceId, model, _noHeaders)));
         }
 
         [Fact]
@@ -102,6 +107,7 @@ namespace MicroServicesConnections.Tests
             Assert.Equal(_spaceId, result.salaoId);
             Assert.Equal(model.start, result.start);
             Assert.Equal(model.end, result.end);
+            Assert.Equal(_spaceId.ToString(), (string)Assert.IsType<JObject>(await connections.GetAppointmentsBySpaceAndDate<object>(model, _noHeaders))["salaoId"]);
         }
 
         [Fact]
@@ -130,6 +136,7 @@ namespace MicroServicesConnections.Tests
             var result = await connections.GetGeneratedVoucherByClientId<VoucherRequest>(new VoucherRequest { clientId = _id, spaceGroupId = _spaceId }, _spaceId, _noHeaders);
 
             Assert.Equal(_id, result.clientId);
+            Assert.Equal(_id.ToString(), (string)Assert.IsType<JObject>(await connections.GetGeneratedVoucherByClientId<object>(new VoucherRequest { clientId = _id }, _spaceId, _noHeaders))["clientId"]);
         }
 
         [Fact]
@@ -140,6 +147,7 @@ namespace MicroServicesConnections.Tests
             var result = await connections.GetUserSaldo<GetUserSaldoRequest>(new GetUserSaldoRequest { clientId = _id, spaceId = _spaceId }, _spaceId, _noHeaders);
 
             Assert.Equal(_id, result.clientId);
+            Assert.Equal(_id.ToString(), (string)Assert.IsType<JObject>(await connections.GetUserSaldo<object>(new GetUserSaldoRequest { clientId = _id }, _spaceId, _noHeaders))["clientId"]);
         }
 
         [Fact]
@@ -151,6 +159,7 @@ namespace MicroServicesConnections.Tests
             var result = await connections.GetUserByClientAndSpaceId<GetUserByClientAndSpaceIdRequest>(model, _spaceId, _noHeaders);
 
             Assert.Equal(_id, result.clientId);
+            Assert.Equal(_id.ToString(), (string)Assert.IsType<JObject>(await connections.GetUserByClientAndSpaceId<object>(model, _spaceId, _noHeaders))["clientId"]);
         }
 
         [Fact]
@@ -162,6 +171,7 @@ namespace MicroServicesConnections.Tests
             var result = await connections.GetAvailableGiftCardByUserId<GetAvailableGiftCardByUserId>(model, _spaceId, _noHeaders);
 
             Assert.Equal(_id, result.userId);
+            Assert.Equal(_id.ToString(), (string)Assert.IsType<JObject>(await connections.GetAvailableGiftCardByUserId<object>(model, _spaceId, _noHeaders))["userId"]);
         }
 
         [Fact]
@@ -171,9 +181,11 @@ namespace MicroServicesConnections.Tests
             var model = new GetEmployeeByIdRequest { employeeId = _id, spaceId = _spaceId, withPhoto = true };
 
             var result = await connections.GetEmployeeByIdAndSpace<GetEmployeeByIdRequest>(model, _noHeaders);
+            var untyped = await connections.GetEmployeeByIdAndSpace<object>(model, _noHeaders);
 
             Assert.Equal(_id, result.employeeId);
             Assert.True(result.withPhoto);
+            Assert.Equal(_id.ToString(), (string)Assert.IsType<JObject>(untyped)["employeeId"]);
         }
 
         [Fact]
@@ -184,6 +196,7 @@ namespace MicroServicesConnections.Tests
             var result = await connections.GetListEmployeesFunctionSearch<Dictionary<string, List<SearchRequest>>>(new SearchRequest { search = "hair cut", spaceId = _spaceId }, _noHeaders);
 
             Assert.Equal("hair%cut", Assert.Single(result["data"]).search);
+            Assert.IsType<JObject>(await connections.GetListEmployeesFunctionSearch<object>(new SearchRequest { search = "hair cut" }, _noHeaders));
         }
 
         [Fact]
@@ -212,6 +225,7 @@ namespace MicroServicesConnections.Tests
 
             Assert.Equal(_id, ticket.ticketId);
             Assert.True(added);
+            Assert.Equal(_id.ToString(), (string)Assert.IsType<JObject>(await connections.GetTicketById<object>(new GetTicketByIdRequest { ticketId = _id }, _noHeaders))["ticketId"]);
         }
 
         [Fact]
@@ -222,6 +236,7 @@ namespace MicroServicesConnections.Tests
             var tickets = await connections.GetListTodayTickets<List<Ticket>>(new GetListTodayTicketsRequest { spaceId = _spaceId, spaceGroupId = _id }, _noHeaders);
 
             Assert.Equal(_spaceId, Assert.Single(tickets).spaceId);
+            Assert.Single(Assert.IsType<JArray>(await connections.GetListTodayTickets<object>(new GetListTodayTicketsRequest { spaceId = _spaceId }, _noHeaders)));
         }
 
         [Fact]
@@ -232,6 +247,7 @@ namespace MicroServicesConnections.Tests
             var day = await connections.GetSpecialDayById<SpecialDay>(new GetSpecialDayByIdRequest { specialDayId = _id, spaceId = _spaceId }, _noHeaders);
 
             Assert.Equal(_id, day.specialDayId);
+            Assert.Equal(_id.ToString(), (string)Assert.IsType<JObject>(await connections.GetSpecialDayById<object>(new GetSpecialDayByIdRequest { specialDayId = _id }, _noHeaders))["specialDayId"]);
         }
     }
 }

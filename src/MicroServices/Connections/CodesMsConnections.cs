@@ -41,7 +41,7 @@ namespace MicroServicesConnections.MicroServices.Connections
             catch (InvalidCastException ex)
             {
                 Console.WriteLine($"Error: {ex.Message}");
-                result = default(T);
+                result = response.result;
             }
 
             return result;
@@ -68,7 +68,7 @@ namespace MicroServicesConnections.MicroServices.Connections
             catch (InvalidCastException ex)
             {
                 Console.WriteLine($"Error: {ex.Message}");
-                result = default(T);
+                result = response.result;
             }
 
             return result;

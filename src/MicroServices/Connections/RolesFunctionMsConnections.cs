@@ -50,7 +50,7 @@ namespace MicroServicesConnections.MicroServices.Connections
             catch (InvalidCastException ex)
             {
                 Console.WriteLine($"Error: {ex.Message}");
-                result = default(T);
+                result = response.result;
             }
 
             return result;
@@ -77,7 +77,7 @@ namespace MicroServicesConnections.MicroServices.Connections
             catch (InvalidCastException ex)
             {
                 Console.WriteLine($"Error: {ex.Message}");
-                result = default(T);
+                result = response.result;
             }
 
             return result;
@@ -104,7 +104,7 @@ namespace MicroServicesConnections.MicroServices.Connections
             catch (InvalidCastException ex)
             {
                 Console.WriteLine($"Error: {ex.Message}");
-                result = default(T);
+                result = response.result;
             }
 
             return result;

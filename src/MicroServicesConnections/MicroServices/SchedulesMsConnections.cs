@@ -51,7 +51,7 @@ namespace MicroServicesConnections.MicroServices.Connections
             {
                 Console.WriteLine("Error: " + ex.Message);
             }
-            return default;
+            return response.result;
         }
 
         public async Task<T> GetAllEmployeesSchedules<T>(GetSchedulesRequest model, List<Tuple<string, string>> headers)
@@ -82,7 +82,7 @@ namespace MicroServicesConnections.MicroServices.Connections
             {
                 Console.WriteLine("Error: " + ex.Message);
             }
-            return default;
+            return response.result;
         }
 
         public async Task<T> GetSchedulesSeveralEmployees<T>(GetSchedulesSeveralEmployeesRequest model, List<Tuple<string, string>> headers)
@@ -113,7 +113,7 @@ namespace MicroServicesConnections.MicroServices.Connections
             {
                 Console.WriteLine("Error: " + ex.Message);
             }
-            return default;
+            return response.result;
         }
 
         public async Task<T> AddSchedule<T>(AddScheduleRequest model, List<Tuple<string, string>> headers)
@@ -142,7 +142,7 @@ namespace MicroServicesConnections.MicroServices.Connections
             {
                 Console.WriteLine("Error: " + ex.Message);
             }
-            return default;
+            return response.result;
         }
 
         public async Task<T> GetSpecialDayById<T>(GetSpecialDayByIdRequest model, List<Tuple<string, string>> headers)
@@ -173,7 +173,7 @@ namespace MicroServicesConnections.MicroServices.Connections
             {
                 Console.WriteLine("Error: " + ex.Message);
             }
-            return default;
+            return response.result;
         }
 
         public async Task<T> GetSpecialDaysBySpaceId<T>(GetSpecialDaysBySpaceIdRequest model, List<Tuple<string, string>> headers)
@@ -204,7 +204,7 @@ namespace MicroServicesConnections.MicroServices.Connections
             {
                 Console.WriteLine("Error: " + ex.Message);
             }
-            return default;
+            return response.result;
         }
 
         public async Task<T> GetSpecialDaysByEmployeesId<T>(GetSpecialDaysByEmployeesIdRequest model, List<Tuple<string, string>> headers)
@@ -233,7 +233,7 @@ namespace MicroServicesConnections.MicroServices.Connections
             {
                 Console.WriteLine("Error: " + ex.Message);
             }
-            return default;
+            return response.result;
         }
 
         public async Task<T> AddSpecialDay<T>(SpecialDay model, List<Tuple<string, string>> headers)
@@ -262,7 +262,7 @@ namespace MicroServicesConnections.MicroServices.Connections
             {
                 Console.WriteLine("Error: " + ex.Message);
             }
-            return default;
+            return response.result;
         }
 
         public async Task<T> UpdateSpecialDay<T>(SpecialDay model, List<Tuple<string, string>> headers)
@@ -291,7 +291,7 @@ namespace MicroServicesConnections.MicroServices.Connections
             {
                 Console.WriteLine("Error: " + ex.Message);
             }
-            return default;
+            return response.result;
         }
 
         public async Task<T> DeleteSpecialDays<T>(SpecialDay model, List<Tuple<string, string>> headers)
@@ -320,7 +320,7 @@ namespace MicroServicesConnections.MicroServices.Connections
             {
                 Console.WriteLine("Error: " + ex.Message);
             }
-            return default;
+            return response.result;
         }
     }
 

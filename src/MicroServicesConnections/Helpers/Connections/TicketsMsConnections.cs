@@ -48,7 +48,7 @@ namespace MicroServicesConnections.MicroServices.Connections
                 Console.WriteLine("Error: " + ex.Message);
             }
 
-            return default;
+            return response.result;
         }
 
         public async Task<T> AddAppointmentTicket<T>(AddAppointmentTicketRequest model, List<Tuple<string, string>> headers)
@@ -75,7 +75,7 @@ namespace MicroServicesConnections.MicroServices.Connections
                 Console.WriteLine("Error: " + ex.Message);
             }
 
-            return default;
+            return response.result;
         }
 
         public async Task<T> MarkTicketAsCalled<T>(MarkTicketAsCalledRequest model, List<Tuple<string, string>> headers)
@@ -102,7 +102,7 @@ namespace MicroServicesConnections.MicroServices.Connections
                 Console.WriteLine("Error: " + ex.Message);
             }
 
-            return default;
+            return response.result;
         }
 
         public async Task<T> GetTicketStatus<T>(GetTicketStatusRequest model, List<Tuple<string, string>> headers)
@@ -131,7 +131,7 @@ namespace MicroServicesConnections.MicroServices.Connections
                 Console.WriteLine("Error: " + ex.Message);
             }
 
-            return default;
+            return response.result;
         }
 
         public async Task<T> UpdateTicketStatus<T>(TicketStatus model, List<Tuple<string, string>> headers)
@@ -158,7 +158,7 @@ namespace MicroServicesConnections.MicroServices.Connections
                 Console.WriteLine("Error: " + ex.Message);
             }
 
-            return default;
+            return response.result;
         }
 
         public async Task<T> GetTicketById<T>(GetTicketByIdRequest model, List<Tuple<string, string>> headers)
@@ -187,7 +187,7 @@ namespace MicroServicesConnections.MicroServices.Connections
                 Console.WriteLine("Error: " + ex.Message);
             }
 
-            return default;
+            return response.result;
         }
     }
 }

@@ -45,7 +45,7 @@ namespace MicroServicesConnections.MicroServices.Connections
                 Console.WriteLine("Error: " + ex.Message);
             }
 
-            return default;
+            return response.result;
         }
 
         public async Task<T> GetUserByClientAndSpaceId<T>(GetUserByClientAndSpaceIdRequest model, Guid salaoId, List<Tuple<string, string>> headers)
@@ -74,7 +74,7 @@ namespace MicroServicesConnections.MicroServices.Connections
                 Console.WriteLine("Error: " + ex.Message);
             }
 
-            return default;
+            return response.result;
         }
 
         public async Task<T> GetUsersByClientsIdAndSpaceId<T>(GetUsersByClientsIdAndSpaceIdRequest model, Guid salaoId, List<Tuple<string, string>> headers)
@@ -101,7 +101,7 @@ namespace MicroServicesConnections.MicroServices.Connections
                 Console.WriteLine("Error: " + ex.Message);
             }
 
-            return default;
+            return response.result;
         }
     }
 }

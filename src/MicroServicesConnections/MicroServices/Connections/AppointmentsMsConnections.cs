@@ -48,7 +48,7 @@ namespace MicroServicesConnections.MicroServices.Connections
             catch (InvalidCastException ex)
             {
                 Console.WriteLine("Error: " + ex.Message);
-                return default;
+                return response!.result;
             }
         }
 

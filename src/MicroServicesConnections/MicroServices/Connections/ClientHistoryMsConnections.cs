@@ -48,7 +48,7 @@ namespace MicroServicesConnections.MicroServices.Connections
                 Console.WriteLine("Error: " + ex.Message);
             }
 
-            return default(T)!;
+            return response!.result;
         }
 
         public async Task<T> GetClienteHistoryByClientId<T>(Guid salaoId, GetClientHistoryByClientId model, List<Tuple<string, string>>? headers)
@@ -81,7 +81,7 @@ namespace MicroServicesConnections.MicroServices.Connections
                 Console.WriteLine("Error: " + ex.Message);
             }
 
-            return default(T)!;
+            return response!.result;
         }
 
         public async Task<T> CreateClientHistory<T>(MicroServicesConnections.MicroServices.Clientes.ClientHistory.ClientHistory model, Guid salaoId, List<Tuple<string, string>>? headers)
@@ -113,7 +113,7 @@ namespace MicroServicesConnections.MicroServices.Connections
                 Console.WriteLine("Error: " + ex.Message);
             }
 
-            return default(T)!;
+            return response!.result;
         }
 
         public async Task<T> UpdateClientHistory<T>(MicroServicesConnections.MicroServices.Clientes.ClientHistory.ClientHistory model, Guid salaoId, List<Tuple<string, string>>? headers)
@@ -144,7 +144,7 @@ namespace MicroServicesConnections.MicroServices.Connections
                 Console.WriteLine("Error: " + ex.Message);
             }
 
-            return default(T)!;
+            return response!.result;
         }
 
         public async Task<T> GetHistoryTemplateByIdAndSpaceId<T>(Guid salaoId, GetHistoryTemplateByIdAndSpace model, List<Tuple<string, string>>? headers)
@@ -177,7 +177,7 @@ namespace MicroServicesConnections.MicroServices.Connections
                 Console.WriteLine("Error: " + ex.Message);
             }
 
-            return default(T)!;
+            return response!.result;
         }
 
         public async Task<T> GetSpaceHistoryTemplates<T>(Guid salaoId, MicroServicesConnections.MicroServices.Search.Request.SearchRequest model, List<Tuple<string, string>>? headers)
@@ -210,7 +210,7 @@ namespace MicroServicesConnections.MicroServices.Connections
                 Console.WriteLine("Error: " + ex.Message);
             }
 
-            return default(T)!;
+            return response!.result;
         }
 
         public async Task<T> CreateHistoryTemplate<T>(MicroServicesConnections.MicroServices.Clientes.HistoryTemplate.HistoryTemplate model, Guid salaoId, List<Tuple<string, string>>? headers)
@@ -241,7 +241,7 @@ namespace MicroServicesConnections.MicroServices.Connections
                 Console.WriteLine("Error: " + ex.Message);
             }
 
-            return default(T)!;
+            return response!.result;
         }
 
         public async Task<T> UpdateHistoryTemplate<T>(MicroServicesConnections.MicroServices.Clientes.HistoryTemplate.HistoryTemplate model, Guid salaoId, List<Tuple<string, string>>? headers)
@@ -272,7 +272,7 @@ namespace MicroServicesConnections.MicroServices.Connections
                 Console.WriteLine("Error: " + ex.Message);
             }
 
-            return default(T)!;
+            return response!.result;
         }
     }
 }

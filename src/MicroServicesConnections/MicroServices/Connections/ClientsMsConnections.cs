@@ -45,7 +45,7 @@ namespace MicroServicesConnections.MicroServices.Connections
             }
             catch (InvalidCastException)
             {
-                return default;
+                return response.result;
             }
         }
 

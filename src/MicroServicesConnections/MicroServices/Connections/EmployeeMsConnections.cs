@@ -46,7 +46,7 @@ namespace MicroServicesConnections.MicroServices.Connections
                 Console.WriteLine("Error: " + e.Message);
             }
 
-            return default(T);
+            return response.result;
         }
 
         public async Task<T> GetEmployeeByIdAndSpace<T>(GetEmployeeByIdRequest model, List<Tuple<string, string>> headers)
@@ -73,7 +73,7 @@ namespace MicroServicesConnections.MicroServices.Connections
                 Console.WriteLine("Error: " + e.Message);
             }
 
-            return default(T);
+            return response.result;
         }
 
         public async Task<T> GetAllEmployeesBySpaceId<T>(Guid spaceId, List<Tuple<string, string>> headers)
@@ -99,7 +99,7 @@ namespace MicroServicesConnections.MicroServices.Connections
                 Console.WriteLine("Error: " + e.Message);
             }
 
-            return default(T);
+            return response.result;
         }
 
         public async Task<T> GetListEmployeesById<T>(GetListEmployeesByIdRequest model, List<Tuple<string, string>> headers)
@@ -125,7 +125,7 @@ namespace MicroServicesConnections.MicroServices.Connections
                 Console.WriteLine("Error: " + e.Message);
             }
 
-            return default(T);
+            return response.result;
         }
 
         public async Task<T> CreateEmployee<T>(FullEmployee model, Guid salaoId, List<Tuple<string, string>> headers)
@@ -151,7 +151,7 @@ namespace MicroServicesConnections.MicroServices.Connections
                 Console.WriteLine("Error: " + e.Message);
             }
 
-            return default(T);
+            return response.result;
         }
 
         public async Task<T> UpdateEmployee<T>(FullEmployee model, Guid salaoId, List<Tuple<string, string>> headers)
@@ -177,7 +177,7 @@ namespace MicroServicesConnections.MicroServices.Connections
                 Console.WriteLine("Error: " + e.Message);
             }
 
-            return default(T);
+            return response.result;
         }
 
         public async Task<T> UpdateEmployeeSpacePosition<T>(UpdateEmployeeSpacePosition model, Guid salaoId, List<Tuple<string, string>> headers)
@@ -203,7 +203,7 @@ namespace MicroServicesConnections.MicroServices.Connections
                 Console.WriteLine("Error: " + e.Message);
             }
 
-            return default(T);
+            return response.result;
         }
 
         public async Task<T> UpdateEmployeeFromSpace<T>(EmployeeSpace model, Guid salaoId, List<Tuple<string, string>> headers)
@@ -229,7 +229,7 @@ namespace MicroServicesConnections.MicroServices.Connections
                 Console.WriteLine("Error: " + e.Message);
             }
 
-            return default(T);
+            return response.result;
         }
 
         public async Task<T> AddEmployeeToSpace<T>(EmployeeSpace model, Guid salaoId, List<Tuple<string, string>> headers)
@@ -255,7 +255,7 @@ namespace MicroServicesConnections.MicroServices.Connections
                 Console.WriteLine("Error: " + e.Message);
             }
 
-            return default(T);
+            return response.result;
         }
 
         public async Task<T> RemoveEmployeeFromSpace<T>(RemoveEmployeeFromSpace model, List<Tuple<string, string>> headers)
@@ -282,7 +282,7 @@ namespace MicroServicesConnections.MicroServices.Connections
                 Console.WriteLine("Error: " + e.Message);
             }
 
-            return default(T);
+            return response.result;
         }
 
         public async Task<T> GetEmployeeValuesBetweenDates<T>(GetTotalsBySpaceIdBetweenDatesRequest model, List<Tuple<string, string>> headers)
@@ -309,7 +309,7 @@ namespace MicroServicesConnections.MicroServices.Connections
                 Console.WriteLine("Error: " + e.Message);
             }
 
-            return default(T);
+            return response.result;
         }
 
         public async Task<T> GetTotalProductsByEmployeeBySpaceIdBetweenDates<T>(GetTotalsBySpaceIdBetweenDatesRequest model, List<Tuple<string, string>> headers)
@@ -336,7 +336,7 @@ namespace MicroServicesConnections.MicroServices.Connections
                 Console.WriteLine("Error: " + e.Message);
             }
 
-            return default(T);
+            return response.result;
         }
 
         public async Task<T> GetTotalProductsBySpaceIdBetweenDates<T>(GetTotalsBySpaceIdBetweenDatesRequest model, List<Tuple<string, string>> headers)
@@ -363,7 +363,7 @@ namespace MicroServicesConnections.MicroServices.Connections
                 Console.WriteLine("Error: " + e.Message);
             }
 
-            return default(T);
+            return response.result;
         }
 
         public async Task<T> GetAllEmployeeValuesBetweenDates<T>(GetAllEmployeeValuesBetweenDatesRequest model, List<Tuple<string, string>> headers)
@@ -390,7 +390,7 @@ namespace MicroServicesConnections.MicroServices.Connections
                 Console.WriteLine("Error: " + e.Message);
             }
 
-            return default(T);
+            return response.result;
         }
 
         public async Task<T> GetEmployeeValuesBetweenDates<T>(GetEmployeeValuesBetweenDatesRequest model, List<Tuple<string, string>> headers)
@@ -417,7 +417,7 @@ namespace MicroServicesConnections.MicroServices.Connections
                 Console.WriteLine("Error: " + e.Message);
             }
 
-            return default(T);
+            return response.result;
         }
 
         public async Task<T> AddOrUpdateEmployeeValue<T>(EmployeeValues model, Guid salaoId, List<Tuple<string, string>> headers)
@@ -443,7 +443,7 @@ namespace MicroServicesConnections.MicroServices.Connections
                 Console.WriteLine("Error: " + e.Message);
             }
 
-            return default(T);
+            return response.result;
         }
     }
 }

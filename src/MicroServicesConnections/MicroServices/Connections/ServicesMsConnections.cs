@@ -59,7 +59,7 @@ namespace MicroServicesConnections.MicroServices.Connections
             }
             catch (InvalidCastException)
             {
-                return default;
+                return response.result;
             }
         }
 

@@ -47,7 +47,7 @@ namespace MicroServicesConnections.MicroServices.Connections
                 // Handle the case where the conversion is not possible
                 Console.WriteLine("Error: " + ex.Message);
             }
-            return default;
+            return response.result;
         }
         public async Task<T> GetGeneratedVoucherByClientIdBeforeDueDate<T>(GetGeneratedVoucherByClientIdRequest model, Guid salaoId, List<Tuple<string, string>> headers)
         {
@@ -77,7 +77,7 @@ namespace MicroServicesConnections.MicroServices.Connections
                 // Handle the case where the conversion is not possible
                 Console.WriteLine("Error: " + ex.Message);
             }
-            return default;
+            return response.result;
         }
 
         public async Task<T> GetGeneratedVoucherByCode<T>(string id, Guid salaoId, List<Tuple<string, string>> headers)
@@ -105,7 +105,7 @@ namespace MicroServicesConnections.MicroServices.Connections
                 // Handle the case where the conversion is not possible
                 Console.WriteLine("Error: " + ex.Message);
             }
-            return default;
+            return response.result;
         }
 
         public async Task<T> GetGeneratedVoucherByClientId<T>(GetGeneratedVoucherByClientIdRequest model, Guid salaoId, List<Tuple<string, string>> headers)
@@ -134,7 +134,7 @@ namespace MicroServicesConnections.MicroServices.Connections
                 // Handle the case where the conversion is not possible
                 Console.WriteLine("Error: " + ex.Message);
             }
-            return default;
+            return response.result;
         }
 
         public async Task<T> UpdateGeneratedVoucher<T>(CreateGeneratedVoucher model, Guid salaoId, List<Tuple<string, string>> headers)
@@ -165,7 +165,7 @@ namespace MicroServicesConnections.MicroServices.Connections
                 // Handle the case where the conversion is not possible
                 Console.WriteLine("Error: " + ex.Message);
             }
-            return default;
+            return response.result;
         }
 
 
@@ -197,7 +197,7 @@ namespace MicroServicesConnections.MicroServices.Connections
                 // Handle the case where the conversion is not possible
                 Console.WriteLine("Error: " + ex.Message);
             }
-            return default;
+            return response.result;
         }
 
         public async Task<T> ValidateUseOfVoucher<T>(ValidateUseVoucherRequest model, Guid salaoId, List<Tuple<string, string>> headers)
@@ -228,7 +228,7 @@ namespace MicroServicesConnections.MicroServices.Connections
                 // Handle the case where the conversion is not possible
                 Console.WriteLine("Error: " + ex.Message);
             }
-            return default;
+            return response.result;
         }
     }
 }

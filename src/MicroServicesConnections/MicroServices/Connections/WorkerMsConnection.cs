@@ -50,7 +50,7 @@ namespace MicroServicesConnections.MicroServices.Connections
                 // Handle the case where the conversion is not possible
                 Console.WriteLine("Error: " + ex.Message);
             }
-            return default;
+            return response.result;
         }
 
     }

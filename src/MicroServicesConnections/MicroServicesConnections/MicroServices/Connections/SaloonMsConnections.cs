@@ -52,7 +52,7 @@ namespace MicroServicesConnections.MicroServices.Connections
                 Console.WriteLine("Error: " + ex.Message);
             }
 
-            return default(T);
+            return response.result;
         }
 
 
@@ -82,7 +82,7 @@ namespace MicroServicesConnections.MicroServices.Connections
                 Console.WriteLine("Error: " + ex.Message);
             }
 
-            return default(T);
+            return response.result;
         }
 
 
@@ -112,7 +112,7 @@ namespace MicroServicesConnections.MicroServices.Connections
                 Console.WriteLine("Error: " + ex.Message);
             }
 
-            return default(T);
+            return response.result;
         }
 
 
@@ -144,7 +144,7 @@ namespace MicroServicesConnections.MicroServices.Connections
                 Console.WriteLine("Error: " + ex.Message);
             }
 
-            return default(T);
+            return response.result;
         }
 
 
@@ -176,7 +176,7 @@ namespace MicroServicesConnections.MicroServices.Connections
                 Console.WriteLine("Error: " + ex.Message);
             }
 
-            return default(T);
+            return response.result;
         }
 
 
@@ -205,7 +205,7 @@ namespace MicroServicesConnections.MicroServices.Connections
                 Console.WriteLine("Error: " + ex.Message);
             }
 
-            return default(T);
+            return response.result;
         }
 
 
@@ -235,7 +235,7 @@ namespace MicroServicesConnections.MicroServices.Connections
                 Console.WriteLine("Error: " + ex.Message);
             }
 
-            return default(T);
+            return response.result;
         }
 
 
@@ -265,7 +265,7 @@ namespace MicroServicesConnections.MicroServices.Connections
                 Console.WriteLine("Error: " + ex.Message);
             }
 
-            return default(T);
+            return response.result;
         }
 
 
@@ -294,7 +294,7 @@ namespace MicroServicesConnections.MicroServices.Connections
                 Console.WriteLine("Error: " + ex.Message);
             }
 
-            return default(T);
+            return response.result;
         }
 
 
@@ -326,7 +326,7 @@ namespace MicroServicesConnections.MicroServices.Connections
                 Console.WriteLine("Error: " + ex.Message);
             }
 
-            return default(T);
+            return response.result;
         }
 
 
@@ -355,7 +355,7 @@ namespace MicroServicesConnections.MicroServices.Connections
                 Console.WriteLine("Error: " + ex.Message);
             }
 
-            return default(T);
+            return response.result;
         }
 
 
@@ -385,7 +385,7 @@ namespace MicroServicesConnections.MicroServices.Connections
                 Console.WriteLine("Error: " + ex.Message);
             }
 
-            return default(T);
+            return response.result;
         }
 
 
@@ -417,7 +417,7 @@ namespace MicroServicesConnections.MicroServices.Connections
                 Console.WriteLine("Error: " + ex.Message);
             }
 
-            return default(T);
+            return response.result;
         }
 
 
@@ -445,7 +445,7 @@ namespace MicroServicesConnections.MicroServices.Connections
                 Console.WriteLine("Error: " + ex.Message);
             }
 
-            return default(T);
+            return response.result;
         }
 
         public async Task<T> UpdateSpaceGroup<T>(SpacesGroups model, Guid salaoId, List<Tuple<string, string>> headers)
@@ -472,7 +472,7 @@ namespace MicroServicesConnections.MicroServices.Connections
                 Console.WriteLine("Error: " + ex.Message);
             }
 
-            return default(T);
+            return response.result;
         }
 
 
@@ -502,7 +502,7 @@ namespace MicroServicesConnections.MicroServices.Connections
                 Console.WriteLine("Error: " + ex.Message);
             }
 
-            return default(T);
+            return response.result;
         }
 
 

@@ -46,7 +46,7 @@ namespace MicroServicesConnections.MicroServices.Connections
             }
             catch (InvalidCastException)
             {
-                return default;
+                return response.result;
             }
         }
 

@@ -58,7 +58,7 @@ namespace MicroServicesConnections.MicroServices.Connections
                 Console.WriteLine("Error: " + ex.Message);
             }
 
-            return default;
+            return response.result;
         }
 
         public async Task<T> GetTicketConfig<T>(GetTicketConfigRequest model, List<Tuple<string, string>> headers)
@@ -87,7 +87,7 @@ namespace MicroServicesConnections.MicroServices.Connections
                 Console.WriteLine("Error: " + ex.Message);
             }
 
-            return default;
+            return response.result;
         }
 
         public async Task<T> NotifyTicket<T>(NotifyTicketRequest model, List<Tuple<string, string>> headers)
@@ -116,7 +116,7 @@ namespace MicroServicesConnections.MicroServices.Connections
                 Console.WriteLine("Error: " + ex.Message);
             }
 
-            return default;
+            return response.result;
         }
 
         public async Task<T> CallNextTicket<T>(MarkNextTicketAsCalledRequest model, List<Tuple<string, string>> headers)
@@ -145,7 +145,7 @@ namespace MicroServicesConnections.MicroServices.Connections
                 Console.WriteLine("Error: " + ex.Message);
             }
 
-            return default;
+            return response.result;
         }
     }
 }
