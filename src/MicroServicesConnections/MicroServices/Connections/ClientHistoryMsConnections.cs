@@ -38,9 +38,7 @@ namespace MicroServicesConnections.MicroServices.Connections
 
             try
             {
-                T resultado = (T)Convert.ChangeType(response!.result, typeof(T));
-
-                return resultado;
+                return (T)Convert.ChangeType(response!.result, typeof(T));
             }
             catch (InvalidCastException ex)
             {
@@ -71,9 +69,7 @@ namespace MicroServicesConnections.MicroServices.Connections
 
             try
             {
-                T resultado = (T)Convert.ChangeType(response!.result, typeof(T));
-
-                return resultado;
+                return (T)Convert.ChangeType(response!.result, typeof(T));
             }
             catch (InvalidCastException ex)
             {
@@ -103,9 +99,7 @@ namespace MicroServicesConnections.MicroServices.Connections
 
             try
             {
-                T resultado = (T)Convert.ChangeType(response!.result, typeof(T));
-
-                return resultado;
+                return (T)Convert.ChangeType(response!.result, typeof(T));
             }
             catch (InvalidCastException ex)
             {
@@ -134,9 +128,7 @@ namespace MicroServicesConnections.MicroServices.Connections
 
             try
             {
-                T resultado = (T)Convert.ChangeType(response!.result, typeof(T));
-
-                return resultado;
+                return (T)Convert.ChangeType(response!.result, typeof(T));
             }
             catch (InvalidCastException ex)
             {
@@ -167,9 +159,7 @@ namespace MicroServicesConnections.MicroServices.Connections
 
             try
             {
-                T resultado = (T)Convert.ChangeType(response!.result, typeof(T));
-
-                return resultado;
+                return (T)Convert.ChangeType(response!.result, typeof(T));
             }
             catch (InvalidCastException ex)
             {
@@ -200,9 +190,7 @@ namespace MicroServicesConnections.MicroServices.Connections
 
             try
             {
-                T resultado = (T)Convert.ChangeType(response!.result, typeof(T));
-
-                return resultado;
+                return (T)Convert.ChangeType(response!.result, typeof(T));
             }
             catch (InvalidCastException ex)
             {
@@ -231,9 +219,7 @@ namespace MicroServicesConnections.MicroServices.Connections
 
             try
             {
-                T resultado = (T)Convert.ChangeType(response!.result, typeof(T));
-
-                return resultado;
+                return (T)Convert.ChangeType(response!.result, typeof(T));
             }
             catch (InvalidCastException ex)
             {
@@ -262,9 +248,7 @@ namespace MicroServicesConnections.MicroServices.Connections
 
             try
             {
-                T resultado = (T)Convert.ChangeType(response!.result, typeof(T));
-
-                return resultado;
+                return (T)Convert.ChangeType(response!.result, typeof(T));
             }
             catch (InvalidCastException ex)
             {

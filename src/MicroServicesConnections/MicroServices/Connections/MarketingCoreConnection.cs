@@ -38,8 +38,7 @@ namespace MicroServicesConnections.MicroServices.Connections
 
             try
             {
-                var result = (GetGeneratedVoucherByClientIdResponse)Convert.ChangeType(response.result, typeof(GetGeneratedVoucherByClientIdResponse));
-                return result;
+                return (GetGeneratedVoucherByClientIdResponse)Convert.ChangeType(response.result, typeof(GetGeneratedVoucherByClientIdResponse));
             }
             catch (InvalidCastException ex)
             {

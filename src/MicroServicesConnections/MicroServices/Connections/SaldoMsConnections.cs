@@ -42,8 +42,7 @@ namespace MicroServicesConnections.MicroServices.Connections
 
             try
             {
-                var result = (T)Convert.ChangeType(response.result, typeof(T));
-                return result;
+                return (T)Convert.ChangeType(response.result, typeof(T));
             }
             catch (InvalidCastException ex)
             {
@@ -74,8 +73,7 @@ namespace MicroServicesConnections.MicroServices.Connections
 
             try
             {
-                var result = (T)Convert.ChangeType(response.result, typeof(T));
-                return result;
+                return (T)Convert.ChangeType(response.result, typeof(T));
             }
             catch (InvalidCastException ex)
             {
@@ -106,8 +104,7 @@ namespace MicroServicesConnections.MicroServices.Connections
 
             try
             {
-                var result = (T)Convert.ChangeType(response.result, typeof(T));
-                return result;
+                return (T)Convert.ChangeType(response.result, typeof(T));
             }
             catch (InvalidCastException ex)
             {
@@ -135,8 +132,7 @@ namespace MicroServicesConnections.MicroServices.Connections
 
             try
             {
-                var result = (T)Convert.ChangeType(response.result, typeof(T));
-                return result;
+                return (T)Convert.ChangeType(response.result, typeof(T));
             }
             catch (InvalidCastException ex)
             {

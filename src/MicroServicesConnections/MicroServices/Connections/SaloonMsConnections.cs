@@ -44,8 +44,7 @@ namespace MicroServicesConnections.MicroServices.Connections
 
             try
             {
-                T result = (T)Convert.ChangeType(response.result, typeof(T));
-                return result;
+                return (T)Convert.ChangeType(response.result, typeof(T));
             }
             catch (InvalidCastException ex)
             {
@@ -74,8 +73,7 @@ namespace MicroServicesConnections.MicroServices.Connections
 
             try
             {
-                T result = (T)Convert.ChangeType(response.result, typeof(T));
-                return result;
+                return (T)Convert.ChangeType(response.result, typeof(T));
             }
             catch (InvalidCastException ex)
             {
@@ -104,8 +102,7 @@ namespace MicroServicesConnections.MicroServices.Connections
 
             try
             {
-                T result = (T)Convert.ChangeType(response.result, typeof(T));
-                return result;
+                return (T)Convert.ChangeType(response.result, typeof(T));
             }
             catch (InvalidCastException ex)
             {
@@ -136,8 +133,7 @@ namespace MicroServicesConnections.MicroServices.Connections
 
             try
             {
-                T result = (T)Convert.ChangeType(response.result, typeof(T));
-                return result;
+                return (T)Convert.ChangeType(response.result, typeof(T));
             }
             catch (InvalidCastException ex)
             {
@@ -168,8 +164,7 @@ namespace MicroServicesConnections.MicroServices.Connections
 
             try
             {
-                T result = (T)Convert.ChangeType(response.result, typeof(T));
-                return result;
+                return (T)Convert.ChangeType(response.result, typeof(T));
             }
             catch (InvalidCastException ex)
             {
@@ -197,8 +192,7 @@ namespace MicroServicesConnections.MicroServices.Connections
 
             try
             {
-                T result = (T)Convert.ChangeType(response.result, typeof(T));
-                return result;
+                return (T)Convert.ChangeType(response.result, typeof(T));
             }
             catch (InvalidCastException ex)
             {
@@ -227,8 +221,7 @@ namespace MicroServicesConnections.MicroServices.Connections
 
             try
             {
-                T result = (T)Convert.ChangeType(response.result, typeof(T));
-                return result;
+                return (T)Convert.ChangeType(response.result, typeof(T));
             }
             catch (InvalidCastException ex)
             {
@@ -257,8 +250,7 @@ namespace MicroServicesConnections.MicroServices.Connections
 
             try
             {
-                T result = (T)Convert.ChangeType(response.result, typeof(T));
-                return result;
+                return (T)Convert.ChangeType(response.result, typeof(T));
             }
             catch (InvalidCastException ex)
             {
@@ -286,8 +278,7 @@ namespace MicroServicesConnections.MicroServices.Connections
 
             try
             {
-                T result = (T)Convert.ChangeType(response.result, typeof(T));
-                return result;
+                return (T)Convert.ChangeType(response.result, typeof(T));
             }
             catch (InvalidCastException ex)
             {
@@ -318,8 +309,7 @@ namespace MicroServicesConnections.MicroServices.Connections
 
             try
             {
-                T result = (T)Convert.ChangeType(response.result, typeof(T));
-                return result;
+                return (T)Convert.ChangeType(response.result, typeof(T));
             }
             catch (InvalidCastException ex)
             {
@@ -347,8 +337,7 @@ namespace MicroServicesConnections.MicroServices.Connections
 
             try
             {
-                T result = (T)Convert.ChangeType(response.result, typeof(T));
-                return result;
+                return (T)Convert.ChangeType(response.result, typeof(T));
             }
             catch (InvalidCastException ex)
             {
@@ -377,8 +366,7 @@ namespace MicroServicesConnections.MicroServices.Connections
 
             try
             {
-                T result = (T)Convert.ChangeType(response.result, typeof(T));
-                return result;
+                return (T)Convert.ChangeType(response.result, typeof(T));
             }
             catch (InvalidCastException ex)
             {
@@ -409,8 +397,7 @@ namespace MicroServicesConnections.MicroServices.Connections
             }
             try
             {
-                T result = (T)Convert.ChangeType(response.result, typeof(T));
-                return result;
+                return (T)Convert.ChangeType(response.result, typeof(T));
             }
             catch (InvalidCastException ex)
             {
@@ -437,8 +424,7 @@ namespace MicroServicesConnections.MicroServices.Connections
 
             try
             {
-                T result = (T)Convert.ChangeType(response.result, typeof(T));
-                return result;
+                return (T)Convert.ChangeType(response.result, typeof(T));
             }
             catch (InvalidCastException ex)
             {
@@ -464,8 +450,7 @@ namespace MicroServicesConnections.MicroServices.Connections
 
             try
             {
-                T result = (T)Convert.ChangeType(response.result, typeof(T));
-                return result;
+                return (T)Convert.ChangeType(response.result, typeof(T));
             }
             catch (InvalidCastException ex)
             {
@@ -494,8 +479,7 @@ namespace MicroServicesConnections.MicroServices.Connections
 
             try
             {
-                T result = (T)Convert.ChangeType(response.result, typeof(T));
-                return result;
+                return (T)Convert.ChangeType(response.result, typeof(T));
             }
             catch (InvalidCastException ex)
             {

@@ -44,8 +44,7 @@ namespace MicroServicesConnections.MicroServices.Connections
 
             try
             {
-                T result = (T)Convert.ChangeType(response.result, typeof(T));
-                return result;
+                return (T)Convert.ChangeType(response.result, typeof(T));
             }
             catch (InvalidCastException ex)
             {
@@ -75,8 +74,7 @@ namespace MicroServicesConnections.MicroServices.Connections
 
             try
             {
-                T result = (T)Convert.ChangeType(response.result, typeof(T));
-                return result;
+                return (T)Convert.ChangeType(response.result, typeof(T));
             }
             catch (InvalidCastException ex)
             {
@@ -106,8 +104,7 @@ namespace MicroServicesConnections.MicroServices.Connections
 
             try
             {
-                T result = (T)Convert.ChangeType(response.result, typeof(T));
-                return result;
+                return (T)Convert.ChangeType(response.result, typeof(T));
             }
             catch (InvalidCastException ex)
             {
@@ -135,8 +132,7 @@ namespace MicroServicesConnections.MicroServices.Connections
 
             try
             {
-                T result = (T)Convert.ChangeType(response.result, typeof(T));
-                return result;
+                return (T)Convert.ChangeType(response.result, typeof(T));
             }
             catch (InvalidCastException ex)
             {
@@ -166,8 +162,7 @@ namespace MicroServicesConnections.MicroServices.Connections
 
             try
             {
-                T result = (T)Convert.ChangeType(response.result, typeof(T));
-                return result;
+                return (T)Convert.ChangeType(response.result, typeof(T));
             }
             catch (InvalidCastException ex)
             {
@@ -197,8 +192,7 @@ namespace MicroServicesConnections.MicroServices.Connections
 
             try
             {
-                T result = (T)Convert.ChangeType(response.result, typeof(T));
-                return result;
+                return (T)Convert.ChangeType(response.result, typeof(T));
             }
             catch (InvalidCastException ex)
             {
@@ -226,8 +220,7 @@ namespace MicroServicesConnections.MicroServices.Connections
 
             try
             {
-                T result = (T)Convert.ChangeType(response.result, typeof(T));
-                return result;
+                return (T)Convert.ChangeType(response.result, typeof(T));
             }
             catch (InvalidCastException ex)
             {
@@ -255,8 +248,7 @@ namespace MicroServicesConnections.MicroServices.Connections
 
             try
             {
-                T result = (T)Convert.ChangeType(response.result, typeof(T));
-                return result;
+                return (T)Convert.ChangeType(response.result, typeof(T));
             }
             catch (InvalidCastException ex)
             {
@@ -284,8 +276,7 @@ namespace MicroServicesConnections.MicroServices.Connections
 
             try
             {
-                T result = (T)Convert.ChangeType(response.result, typeof(T));
-                return result;
+                return (T)Convert.ChangeType(response.result, typeof(T));
             }
             catch (InvalidCastException ex)
             {
@@ -313,8 +304,7 @@ namespace MicroServicesConnections.MicroServices.Connections
 
             try
             {
-                T result = (T)Convert.ChangeType(response.result, typeof(T));
-                return result;
+                return (T)Convert.ChangeType(response.result, typeof(T));
             }
             catch (InvalidCastException ex)
             {

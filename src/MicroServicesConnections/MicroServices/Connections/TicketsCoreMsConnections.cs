@@ -50,8 +50,7 @@ namespace MicroServicesConnections.MicroServices.Connections
 
             try
             {
-                T data = (T)Convert.ChangeType(response.result, typeof(T));
-                return data;
+                return (T)Convert.ChangeType(response.result, typeof(T));
             }
             catch (InvalidCastException ex)
             {
@@ -79,8 +78,7 @@ namespace MicroServicesConnections.MicroServices.Connections
 
             try
             {
-                T data = (T)Convert.ChangeType(response.result, typeof(T));
-                return data;
+                return (T)Convert.ChangeType(response.result, typeof(T));
             }
             catch (InvalidCastException ex)
             {
@@ -108,8 +106,7 @@ namespace MicroServicesConnections.MicroServices.Connections
 
             try
             {
-                T data = (T)Convert.ChangeType(response.result, typeof(T));
-                return data;
+                return (T)Convert.ChangeType(response.result, typeof(T));
             }
             catch (InvalidCastException ex)
             {
@@ -137,8 +134,7 @@ namespace MicroServicesConnections.MicroServices.Connections
 
             try
             {
-                T data = (T)Convert.ChangeType(response.result, typeof(T));
-                return data;
+                return (T)Convert.ChangeType(response.result, typeof(T));
             }
             catch (InvalidCastException ex)
             {

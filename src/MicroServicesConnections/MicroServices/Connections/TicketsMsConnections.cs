@@ -40,8 +40,7 @@ namespace MicroServicesConnections.MicroServices.Connections
 
             try
             {
-                T data = (T)Convert.ChangeType(response.result, typeof(T));
-                return data;
+                return (T)Convert.ChangeType(response.result, typeof(T));
             }
             catch (InvalidCastException ex)
             {
@@ -67,8 +66,7 @@ namespace MicroServicesConnections.MicroServices.Connections
 
             try
             {
-                T data = (T)Convert.ChangeType(response.result, typeof(T));
-                return data;
+                return (T)Convert.ChangeType(response.result, typeof(T));
             }
             catch (InvalidCastException ex)
             {
@@ -94,8 +92,7 @@ namespace MicroServicesConnections.MicroServices.Connections
 
             try
             {
-                T data = (T)Convert.ChangeType(response.result, typeof(T));
-                return data;
+                return (T)Convert.ChangeType(response.result, typeof(T));
             }
             catch (InvalidCastException ex)
             {
@@ -123,8 +120,7 @@ namespace MicroServicesConnections.MicroServices.Connections
 
             try
             {
-                T data = (T)Convert.ChangeType(response.result, typeof(T));
-                return data;
+                return (T)Convert.ChangeType(response.result, typeof(T));
             }
             catch (InvalidCastException ex)
             {
@@ -150,8 +146,7 @@ namespace MicroServicesConnections.MicroServices.Connections
 
             try
             {
-                T data = (T)Convert.ChangeType(response.result, typeof(T));
-                return data;
+                return (T)Convert.ChangeType(response.result, typeof(T));
             }
             catch (InvalidCastException ex)
             {
@@ -179,8 +174,7 @@ namespace MicroServicesConnections.MicroServices.Connections
 
             try
             {
-                T data = (T)Convert.ChangeType(response.result, typeof(T));
-                return data;
+                return (T)Convert.ChangeType(response.result, typeof(T));
             }
             catch (InvalidCastException ex)
             {

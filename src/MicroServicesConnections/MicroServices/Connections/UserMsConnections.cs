@@ -37,8 +37,7 @@ namespace MicroServicesConnections.MicroServices.Connections
 
             try
             {
-                T data = (T)Convert.ChangeType(response.result, typeof(T));
-                return data;
+                return (T)Convert.ChangeType(response.result, typeof(T));
             }
             catch (InvalidCastException ex)
             {
@@ -66,8 +65,7 @@ namespace MicroServicesConnections.MicroServices.Connections
 
             try
             {
-                T data = (T)Convert.ChangeType(response.result, typeof(T));
-                return data;
+                return (T)Convert.ChangeType(response.result, typeof(T));
             }
             catch (InvalidCastException ex)
             {
@@ -93,8 +91,7 @@ namespace MicroServicesConnections.MicroServices.Connections
 
             try
             {
-                T data = (T)Convert.ChangeType(response.result, typeof(T));
-                return data;
+                return (T)Convert.ChangeType(response.result, typeof(T));
             }
             catch (InvalidCastException ex)
             {

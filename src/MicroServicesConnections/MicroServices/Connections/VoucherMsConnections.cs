@@ -39,8 +39,7 @@ namespace MicroServicesConnections.MicroServices.Connections
             }
             try
             {
-                T result = (T)Convert.ChangeType(response.result, typeof(T));
-                return result;
+                return (T)Convert.ChangeType(response.result, typeof(T));
             }
             catch (InvalidCastException ex)
             {
@@ -69,8 +68,7 @@ namespace MicroServicesConnections.MicroServices.Connections
             }
             try
             {
-                T result = (T)Convert.ChangeType(response.result, typeof(T));
-                return result;
+                return (T)Convert.ChangeType(response.result, typeof(T));
             }
             catch (InvalidCastException ex)
             {
@@ -97,8 +95,7 @@ namespace MicroServicesConnections.MicroServices.Connections
             }
             try
             {
-                T result = (T)Convert.ChangeType(response.result, typeof(T));
-                return result;
+                return (T)Convert.ChangeType(response.result, typeof(T));
             }
             catch (InvalidCastException ex)
             {
@@ -126,8 +123,7 @@ namespace MicroServicesConnections.MicroServices.Connections
             }
             try
             {
-                T result = (T)Convert.ChangeType(response.result, typeof(T));
-                return result;
+                return (T)Convert.ChangeType(response.result, typeof(T));
             }
             catch (InvalidCastException ex)
             {
@@ -157,8 +153,7 @@ namespace MicroServicesConnections.MicroServices.Connections
             }
             try
             {
-                T result = (T)Convert.ChangeType(response.result, typeof(T));
-                return result;
+                return (T)Convert.ChangeType(response.result, typeof(T));
             }
             catch (InvalidCastException ex)
             {
@@ -189,8 +184,7 @@ namespace MicroServicesConnections.MicroServices.Connections
             }
             try
             {
-                T result = (T)Convert.ChangeType(response.result, typeof(T));
-                return result;
+                return (T)Convert.ChangeType(response.result, typeof(T));
             }
             catch (InvalidCastException ex)
             {
@@ -220,8 +214,7 @@ namespace MicroServicesConnections.MicroServices.Connections
             }
             try
             {
-                T result = (T)Convert.ChangeType(response.result, typeof(T));
-                return result;
+                return (T)Convert.ChangeType(response.result, typeof(T));
             }
             catch (InvalidCastException ex)
             {

@@ -42,8 +42,7 @@ namespace MicroServicesConnections.MicroServices.Connections
             }
             try
             {
-                T result = (T)Convert.ChangeType(response.result, typeof(T));
-                return result;
+                return (T)Convert.ChangeType(response.result, typeof(T));
             }
             catch (InvalidCastException ex)
             {
