@@ -65,7 +65,8 @@ namespace MicroServicesConnections.Helpers
             var response = await _restClient.ExecuteAsync(request);
             if (string.IsNullOrEmpty(response.Content))
                 throw response.ErrorException ?? new Exception($"{service}: {(int)response.StatusCode} {response.StatusDescription}");
-            return JsonConvert.DeserializeObject<MSResponse<T>>(response.Content, new JsonSerializerSettings { NullValueHandling = NullValueHandling.Ignore });
+            return JsonConvert.DeserializeObject<MSResponse<T>>(response.Content, new JsonSerializerSettings { NullValueHandling = NullValueHandling.Ignore })
+                ?? throw new Exception($"{service}: {(int)response.StatusCode} {response.StatusDescription}");
         }
     }
 }
